@@ -3,7 +3,6 @@ using System.Reflection;
 using UnityEngine;
 using static UnityEngine.Object;
 
-// Plays Unity's part: builds the scene, sends the engine's messages and clicks.
 public static class Example {
     public static T Make<T>() where T : Component, new() => new GameObject().AddComponent<T>();
     static T[] Many<T>(int count, Func<T> make) => Array.ConvertAll(new int[count], i => make());

@@ -57,6 +57,7 @@ public class GameTests {
         Assert.Equal("5", shop.starLabel.text);
         shop.SetStar(3);
         Assert.Equal(("8", false), (shop.starLabel.text, sound.isPlaying));
+        Assert.Contains("star=8", System.IO.File.ReadAllText("playerprefs.txt"));
         shop.SetStar(-2);
         Assert.Equal(("6", true), (shop.starLabel.text, sound.isPlaying));
     }
@@ -64,7 +65,7 @@ public class GameTests {
     [Fact]
     public void StarMenuTurnsOffTheCollidersBehindIt() {
         var behind = FindObjectOfType<Collider2D>();
-        shop.ShowStarMenu(true, 1);
+        shop.ShowStarMenu(true, 2);
         Assert.Equal((true, false, true), (shop.starMenu.activeSelf, behind.enabled, shop.starMenu.GetComponent<Collider2D>().enabled));
         shop.ShowStarMenu(false, 1);
         Assert.Equal((true, 0), (behind.enabled, shop.TabsIndex));
